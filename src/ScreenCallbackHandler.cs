@@ -6,15 +6,11 @@ using System.IO.Compression;
 using System.Web;
 using System.Web.Configuration;
 using System.Web.UI;
-using Ramco.RichClient.WebComponents;
 using Ramco.VW.RT.Web.Core;
 using Ramco.VW.RT.Web.Controls;
 using Ramco.VW.RT.State;
-using VMV = Ramco.VM.Validation;
-using RFW = Ramco.FW.WebControls;
 using Plf.Ramco.WebCallout.Interface;
 using Ramco.Services.SessionMgr;
-using Ramco.Services.Permission;
 
 namespace acmodmodel_
 {
