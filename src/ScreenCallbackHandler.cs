@@ -1503,10 +1503,6 @@ namespace acmodmodel_
             }
         }
 
-        /// <summary>
-        /// Failures in this hook are recorded under the PreProcess1() label with code ILBO0011, not
-        /// ILBO0012.
-        /// </summary>
         public bool PreProcess2_After_ExecuteService(ref Dictionary<string, object> htContextItems)
         {
             try
@@ -1515,7 +1511,7 @@ namespace acmodmodel_
             }
             catch (Exception exxillbo)
             {
-                FillMessageObject("acmodmodelnmprmmod : PreProcess1()", "ILBO0011", exxillbo.Message);
+                FillMessageObject("acmodmodelnmprmmod : PreProcess2()", "ILBO0012", exxillbo.Message);
                 throw new Exception(exxillbo.Message, exxillbo);
 
             }
@@ -1530,7 +1526,7 @@ namespace acmodmodel_
             }
             catch (Exception exxillbo)
             {
-                FillMessageObject("acmodmodelnmprmmod : PreProcess1()", "ILBO0011", exxillbo.Message);
+                FillMessageObject("acmodmodelnmprmmod : PreProcess2()", "ILBO0012", exxillbo.Message);
                 throw new Exception(exxillbo.Message, exxillbo);
 
             }
@@ -1620,10 +1616,6 @@ namespace acmodmodel_
             }
         }
 
-        /// <summary>
-        /// Failures in this hook are recorded under the PreProcess1() label with code ILBO0011, not
-        /// ILBO0013.
-        /// </summary>
         public bool PreProcess3_After_ExecuteService(ref Dictionary<string, object> htContextItems)
         {
             try
@@ -1632,7 +1624,7 @@ namespace acmodmodel_
             }
             catch (Exception exxillbo)
             {
-                FillMessageObject("acmodmodelnmprmmod : PreProcess1()", "ILBO0011", exxillbo.Message);
+                FillMessageObject("acmodmodelnmprmmod : PreProcess3()", "ILBO0013", exxillbo.Message);
                 throw new Exception(exxillbo.Message, exxillbo);
 
             }
@@ -1646,7 +1638,7 @@ namespace acmodmodel_
             }
             catch (Exception exxillbo)
             {
-                FillMessageObject("acmodmodelnmprmmod : PreProcess1()", "ILBO0011", exxillbo.Message);
+                FillMessageObject("acmodmodelnmprmmod : PreProcess3()", "ILBO0013", exxillbo.Message);
                 throw new Exception(exxillbo.Message, exxillbo);
 
             }
