@@ -31,14 +31,6 @@ public class ScreenCallbackHandlerTests : IDisposable
         HttpContext.Current = null;
     }
 
-    // The by-ref objects the hooks were handed are still the ones the caller holds.
-    void AssertHandedBack(ISessionManager sm, IContext context, Exception exception)
-    {
-        Assert.Same(ISManager, sm);
-        Assert.Same(ISMContext, context);
-        Assert.Same(ex, exception);
-    }
-
     [Fact]
     public void Construction_goes_on_and_its_hooks_pass_through()
     {
@@ -57,7 +49,9 @@ public class ScreenCallbackHandlerTests : IDisposable
         callOut.AddViewInfo_After_Context(ref dict, ref sm, ref context); callOut.AddViewInfo_After_Context(ref table, ref sm, ref context);
         callOut.AddViewInfo_End(ref dict, ref sm, ref context); callOut.AddViewInfo_End(ref table, ref sm, ref context);
         callOut.AddViewInfo_ErrHdlr(ref dict, ref sm, ref context, ref exception); callOut.AddViewInfo_ErrHdlr(ref table, ref sm, ref context, ref exception);
-        AssertHandedBack(sm, context, exception);
+        Assert.Same(ISManager, sm);
+        Assert.Same(ISMContext, context);
+        Assert.Same(ex, exception);
     }
 
     [Fact]
@@ -77,7 +71,7 @@ public class ScreenCallbackHandlerTests : IDisposable
         callOut.ResetControls_End(ref dict); callOut.ResetControls_End(ref table);
         callOut.ResetControls_ErrHdlr(ref dict, ref exception); callOut.ResetControls_ErrHdlr(ref table, ref exception);
         Assert.Equal("btnSave", sControlID);
-        AssertHandedBack(ISManager, ISMContext, exception);
+        Assert.Same(ex, exception);
     }
 
     [Fact]
@@ -149,7 +143,7 @@ public class ScreenCallbackHandlerTests : IDisposable
             Assert.True);
         Assert.All(urls, url => Assert.Equal("", url));
         Assert.False(bServiceResult);
-        AssertHandedBack(ISManager, ISMContext, exception);
+        Assert.Same(ex, exception);
     }
 
     [Fact]
