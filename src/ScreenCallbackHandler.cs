@@ -28,9 +28,7 @@ namespace acmodmodel_
             try
             {
                 // Returning null means the screen exposes no control of its own under sControlID.
-                IControl iControl;
-                iControl = null; 
-                return iControl;
+                return null;
 
             }
             catch (Exception exx)
@@ -47,12 +45,10 @@ namespace acmodmodel_
 
         public string GetDataItem(string sLinkID, string sDataItemName, long nInstance)
         {
-            string sValue;
             try
             {               
                 // An empty string is returned for every link, data item and instance.
-                sValue = "";             
-                return sValue;
+                return "";
             }
 
             catch (Exception exx)
@@ -97,12 +93,10 @@ namespace acmodmodel_
 
         public IGlobalVariable GetVariable(string sVariable) 
         {
-            IGlobalVariable iGlobalVariable;
             try
             {               
                 // Null means no screen-level global variable is provided for any name.
-                iGlobalVariable = null;
-                return iGlobalVariable;
+                return null;
             }
             catch (Exception exx)
             {
@@ -114,7 +108,6 @@ namespace acmodmodel_
 
         public bool PerformTask(string sControlID, string sEventName, string sEventDetails, out string sTargetURL)
         {
-            bool bValFlag;
             // The out parameter is assigned before the try block. C# then sees it definitely
             // assigned on every path, including the throw path.
             sTargetURL = "";
@@ -122,8 +115,7 @@ namespace acmodmodel_
             try
             {               
                 // True lets the task proceed.
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -250,9 +242,7 @@ namespace acmodmodel_
         {
             try
             {
-                string sDisplayURL;
-                sDisplayURL = "";
-                return sDisplayURL;
+                return "";
 
             }
 
@@ -284,10 +274,7 @@ namespace acmodmodel_
                 
                 // This returns a boxed bool true for every context name, not a value looked up by
                 // sContextName.
-                bool boolReturnValue;
-                
-                boolReturnValue = true;
-                return boolReturnValue;
+                return true;
 
             }
 
@@ -1035,14 +1022,12 @@ namespace acmodmodel_
         /// </summary>
         public bool PerformTask_Start(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Dictionary<string, object> htContextItems)
         {
-            bool bValFlag;
             // Assigned before try so the out parameter is set when the catch returns false.
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1057,13 +1042,11 @@ namespace acmodmodel_
 
         public bool PerformTask_Start(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Hashtable htContextItems)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1081,13 +1064,11 @@ namespace acmodmodel_
         /// </summary>
         public bool PerformTask_After_Context(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Dictionary<string, object> htContextItems, ref IContext ISMContext, ref ISessionManager ISManager, ref IMessage IMsg, ref IScreenObjectLauncher IHandler, ref IDataBroker IDBroker)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1101,13 +1082,11 @@ namespace acmodmodel_
 
         public bool PerformTask_After_Context(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Hashtable htContextItems, ref IContext ISMContext, ref ISessionManager ISManager, ref IMessage IMsg, ref IScreenObjectLauncher IHandler, ref IDataBroker IDBroker)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1121,13 +1100,11 @@ namespace acmodmodel_
 
         public bool PerformTask_Before_ExecuteService(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Dictionary<string, object> htContextItems, ref IContext ISMContext, ref ISessionManager ISManager, ref IMessage IMsg, ref IScreenObjectLauncher IHandler, ref IDataBroker IDBroker)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1141,13 +1118,11 @@ namespace acmodmodel_
 
         public bool PerformTask_Before_ExecuteService(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Hashtable htContextItems, ref IContext ISMContext, ref ISessionManager ISManager, ref IMessage IMsg, ref IScreenObjectLauncher IHandler, ref IDataBroker IDBroker)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1165,13 +1140,11 @@ namespace acmodmodel_
         /// </summary>
         public bool PerformTask_After_ExecuteService(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Dictionary<string, object> htContextItems, ref IContext ISMContext, ref ISessionManager ISManager, ref IMessage IMsg, ref IScreenObjectLauncher IHandler, ref IDataBroker IDBroker, ref Boolean bServiceResult)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1185,13 +1158,11 @@ namespace acmodmodel_
 
         public bool PerformTask_After_ExecuteService(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Hashtable htContextItems, ref IContext ISMContext, ref ISessionManager ISManager, ref IMessage IMsg, ref IScreenObjectLauncher IHandler, ref IDataBroker IDBroker, ref Boolean bServiceResult)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1205,13 +1176,11 @@ namespace acmodmodel_
 
         public bool PerformTask_End(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Dictionary<string, object> htContextItems, ref IContext ISMContext, ref ISessionManager ISManager, ref IMessage IMsg, ref IScreenObjectLauncher IHandler, ref IDataBroker IDBroker, ref Boolean bServiceResult)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1224,13 +1193,11 @@ namespace acmodmodel_
 
         public bool PerformTask_End(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Hashtable htContextItems, ref IContext ISMContext, ref ISessionManager ISManager, ref IMessage IMsg, ref IScreenObjectLauncher IHandler, ref IDataBroker IDBroker, ref Boolean bServiceResult)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1247,13 +1214,11 @@ namespace acmodmodel_
         /// </summary>
         public bool PerformTask_ErrHdlr(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Dictionary<string, object> htContextItems, ref Exception ex)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -1266,13 +1231,11 @@ namespace acmodmodel_
 
         public bool PerformTask_ErrHdlr(string sControlID, string sEventName, string sEventDetails, out string sTargetURL, ref Hashtable htContextItems, ref Exception ex)
         {
-            bool bValFlag;
             sTargetURL = "";
 
             try
             {
-                bValFlag = true;
-                return bValFlag;
+                return true;
 
             }
             catch (Exception exx)
@@ -2005,9 +1968,7 @@ namespace acmodmodel_
         {
             try
             {
-                string sDisplayURL;
-                sDisplayURL = "";
-                return sDisplayURL;
+                return "";
 
             }
 
@@ -2022,9 +1983,7 @@ namespace acmodmodel_
         {
             try
             {
-                string sDisplayURL;
-                sDisplayURL = "";
-                return sDisplayURL;
+                return "";
 
             }
 
@@ -2039,9 +1998,7 @@ namespace acmodmodel_
         {
             try
             {
-                string sDisplayURL;
-                sDisplayURL = "";
-                return sDisplayURL;
+                return "";
 
             }
 
@@ -2117,11 +2074,9 @@ namespace acmodmodel_
                 // it, or if the entry is missing, the lookup throws and the catch below drops the
                 // message.
                 ISessionManager iSMSession = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
-                IMessage imesg;
-                imesg = iSMSession.GetMessageObject();
                 // The literal "5" is passed as the last AddMessage argument on every call. The
                 // empty string fills the argument between the method label and it.
-                imesg.AddMessage(sErrNumber, sErrMessage,sMethod,"","5");
+                iSMSession.GetMessageObject().AddMessage(sErrNumber, sErrMessage,sMethod,"","5");
             }
             catch (Exception)
             {
