@@ -1351,7 +1351,7 @@ namespace acmodmodel_
             {
                 FillMessageObject("acmodmodelnmprmmod : UpdateScreenData(sTabName = \"" + sTabName + "\", nodeScreenInfo =\"" + nodeScreenInfo.OuterXml + "\")", "ILBO0010", exx.Message);
                 throw new Exception(exx.Message, exx);
-            };
+            }
         }
 
         public bool PreProcess1_Start(ref Dictionary<string, object> htContextItems)
